@@ -1,5 +1,9 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
+using System.Threading;
 
 internal partial class Module1
 {
@@ -1272,5 +1276,550 @@ internal partial class Module1
         }
         bool result = num != 0;
         return result;
+    }
+
+    // The members below were missing from the decompiled class; each is written from its callers.
+    internal static readonly Dictionary<string, uint> TraceCategories = new Dictionary<string, uint>();
+
+    internal static unsafe ATL.jj.INSTRUCTION* ckp(ATL.jj* d, uint nIndex)
+    {
+        ATL.jj.INSTRUCTION* result = (ATL.jj.INSTRUCTION*)(*(int*)((long)d + 4) + nIndex * 8u);
+        return result;
+    }
+    internal static unsafe int cko(ATL.jj* d, ATL.jj.REInstructionType type)
+    {
+        int result = ReserveInstructions(d, 1);
+        if (result >= 0)
+        {
+            *(int*)ckp(d, (uint)result) = (int)type;
+            *(int*)((long)ckp(d, (uint)result) + 4) = 0;
+        }
+        return result;
+    }
+    internal static unsafe ATL.REParseError ckl(ATL.jj* d)
+    {
+        ATL.REParseError result = (ATL.REParseError)(*(int*)((long)d + 28));
+        return result;
+    }
+    internal static unsafe void cpm(ATL.jj* d, ATL.REParseError e)
+    {
+        *(int*)((long)d + 28) = (int)e;
+    }
+    internal static unsafe int ctz(ATL.jj* d, char** ppszRE, char ch)
+    {
+        int result = (**ppszRE == ch) ? 1 : 0;
+        return result;
+    }
+    internal static unsafe int csn(ATL.jj* d, char** ppszRE, char ch)
+    {
+        int result = ctz(d, ppszRE, ch);
+        if (result != 0)
+        {
+            *ppszRE = *ppszRE + 1;
+        }
+        return result;
+    }
+    /// <summary>
+    /// A sequence of elements up to the end of the pattern, ')' or '}', none of which is taken.
+    /// Returns the first element's index, or -1 when there was none (no error) or one failed.
+    /// </summary>
+    internal static unsafe int ckq(ATL.jj* d, char** ppszRE, bool* bEmpty)
+    {
+        *bEmpty = true;
+        int result = -1;
+        while (**ppszRE != '\0' && **ppszRE != ')' && **ppszRE != '}')
+        {
+            bool flag = true;
+            int num = cua(d, ppszRE, &flag);
+            if (num < 0)
+            {
+                result = -1;
+                return result;
+            }
+            if (result < 0)
+            {
+                result = num;
+            }
+            if (!flag)
+            {
+                *bEmpty = false;
+            }
+        }
+        return result;
+    }
+    /// <summary>
+    /// One element: a group, a repeat, a class, a '!' block, an escaped or a plain character.
+    /// </summary>
+    internal static unsafe int cua(ATL.jj* d, char** ppszRE, bool* bEmpty)
+    {
+        int result;
+        char c = **ppszRE;
+        if (c == '\0' || c == ')' || c == '}' || (c == '\\' && *(*ppszRE + 1) == '\0'))
+        {
+            cpm(d, ATL.REParseError.REPARSE_ERROR_UNEXPECTED);
+            result = -1;
+            return result;
+        }
+        *ppszRE = *ppszRE + 1;
+        switch (c)
+        {
+            case '(':
+                result = ParseGroup(d, ppszRE, bEmpty);
+                break;
+            case '{':
+                result = ParseBoundedRepeat(d, ppszRE, bEmpty);
+                break;
+            case '[':
+                result = ParseCharacterClass(d, ppszRE, bEmpty);
+                break;
+            case '!':
+                result = ParseAlternation(d, ppszRE, bEmpty);
+                break;
+            default:
+                if (c == '\\')
+                {
+                    c = TranslateEscapeChar(d, **ppszRE);
+                    *ppszRE = *ppszRE + 1;
+                }
+                *bEmpty = false;
+                result = cko(d, ATL.jj.REInstructionType.RE_SYMBOL);
+                if (result >= 0)
+                {
+                    *(int*)((long)ckp(d, (uint)result) + 4) = c;
+                }
+                break;
+        }
+        return result;
+    }
+    /// <summary>
+    /// A class's items, each one INSTRUCTION slot after the RE_RANGE (RE_NOTRANGE when bNot is 1)
+    /// holding its first character at +0 and its last at +4. The RE_RANGE operand counts them.
+    /// </summary>
+    internal static unsafe int cuz(ATL.jj* d, char** ppszRE, int bNot)
+    {
+        int result = cko(d, (bNot == 1) ? ATL.jj.REInstructionType.RE_NOTRANGE : ATL.jj.REInstructionType.RE_RANGE);
+        if (result < 0)
+        {
+            return result;
+        }
+        while (**ppszRE != '\0' && **ppszRE != ']')
+        {
+            char first = **ppszRE;
+            *ppszRE = *ppszRE + 1;
+            if (first == '\\' && **ppszRE != '\0')
+            {
+                first = TranslateEscapeChar(d, **ppszRE);
+                *ppszRE = *ppszRE + 1;
+            }
+            char last = first;
+            if (**ppszRE == '-' && *(*ppszRE + 1) != ']' && *(*ppszRE + 1) != '\0')
+            {
+                last = *(*ppszRE + 1);
+                *ppszRE = *ppszRE + 2;
+                if (last == '\\' && **ppszRE != '\0')
+                {
+                    last = TranslateEscapeChar(d, **ppszRE);
+                    *ppszRE = *ppszRE + 1;
+                }
+            }
+            int num = ReserveInstructions(d, 1);
+            if (num < 0)
+            {
+                result = -1;
+                return result;
+            }
+            *(int*)ckp(d, (uint)num) = first;
+            *(int*)((long)ckp(d, (uint)num) + 4) = last;
+            *(int*)((long)ckp(d, (uint)result) + 4) = *(int*)((long)ckp(d, (uint)result) + 4) + 1;
+        }
+        return result;
+    }
+    /// <summary>
+    /// Sets the count. 0 gives the block back and zeroes the fields; growing past the capacity moves
+    /// the instructions to a block at least twice as large, or returns false when none could be had.
+    /// </summary>
+    internal static unsafe bool cwt(ATL.tk* d, uint nNewSize, int nGrowBy)
+    {
+        bool result = true;
+        if (nNewSize == 0u)
+        {
+            FreeTkBuffer(d);
+            ClearTkFields(d);
+            return result;
+        }
+        uint num = (uint)(*(int*)((long)d + 8));
+        if (nNewSize > num)
+        {
+            num *= 2u;
+            if (num < nNewSize)
+            {
+                num = nNewSize;
+            }
+            void* block = (num > 536870911u) ? null : @new(num * 8u);
+            if (block == null)
+            {
+                result = false;
+                return result;
+            }
+            if (*(int*)d != 0)
+            {
+                Buffer.MemoryCopy((void*)*(int*)d, block, num * 8u, (uint)(*(int*)((long)d + 4)) * 8u);
+                FreeTkBuffer(d);
+            }
+            *(int*)d = (int)block;
+            *(int*)((long)d + 8) = (int)num;
+        }
+        *(int*)((long)d + 4) = (int)nNewSize;
+        return result;
+    }
+    internal static unsafe void day(int pElements, uint nElements)
+    {
+    }
+    internal static unsafe void dau(int pElements, uint nElements)
+    {
+    }
+    internal static unsafe void cfe(ATL.mk* d)
+    {
+        free((void*)*(int*)d);
+        *(int*)d = 0;
+    }
+    internal static int HRESULT_FROM_WIN32(uint x)
+    {
+        int result = (x == 0u) ? 0 : (int)((x & 0xFFFFu) | 0x80070000u);
+        return result;
+    }
+    internal static unsafe void bvh(char* pszCategoryName, uint nCategory)
+    {
+        lock (TraceCategories)
+        {
+            TraceCategories[new string(pszCategoryName)] = nCategory;
+        }
+    }
+    internal static unsafe void cxa(cv.tp* d)
+    {
+        Unsafe.InitBlockUnaligned(d, 0, 32u);
+    }
+    internal static unsafe void dba(cv.ts* d, double* v)
+    {
+        for (int i = 0; i < 4; i++)
+        {
+            *(double*)((long)d + i * 8) = v[i];
+        }
+    }
+    internal static unsafe void AddReference(cv.detail.PtrOwner* d)
+    {
+        Interlocked.Increment(ref *(int*)d);
+    }
+    /// <summary>
+    /// The last release of an owner gives back the owned block and the owner itself.
+    /// </summary>
+    internal static unsafe void dbb(cv.jz* d)
+    {
+        int num = *(int*)d;
+        if (num != 0 && Interlocked.Decrement(ref *(int*)num) == 0)
+        {
+            free((void*)*(int*)((long)num + 4));
+            free((void*)num);
+        }
+        *(int*)d = 0;
+        *(int*)((long)d + 4) = 0;
+    }
+    internal static unsafe void cvf(std.od* d, std.od* _Right)
+    {
+        if (*(int*)d != *(int*)_Right)
+        {
+            throw new InvalidOperationException("iterators of different containers");
+        }
+    }
+    internal static unsafe void cvg(std.kj* d, std.kj* _Right)
+    {
+        cvf((std.od*)d, (std.od*)_Right);
+    }
+    internal static unsafe bool dbh(std.oi* _Left, std.oi* _Right)
+    {
+        cvf((std.od*)_Left, (std.od*)_Right);
+        bool result = *(int*)((long)_Left + 8) == *(int*)((long)_Right + 8);
+        return result;
+    }
+    internal static unsafe bool dbi(std.oq* _Left, std.oq* _Right)
+    {
+        bool result = dbh((std.oi*)_Left, (std.oi*)_Right);
+        return result;
+    }
+    internal static unsafe int dag(std.io* _Left, char* _Right)
+    {
+        ReadOnlySpan<char> span = new ReadOnlySpan<char>((void*)*(int*)((long)_Left + 4), *(int*)((long)_Left + 20));
+        int result = span.SequenceCompareTo(MemoryMarshal.CreateReadOnlySpanFromNullTerminated(_Right));
+        return result;
+    }
+    internal static unsafe int ceg(std.ia* _Left, std.ia* _Right)
+    {
+        ReadOnlySpan<byte> span = new ReadOnlySpan<byte>((void*)*(int*)((long)_Left + 4), *(int*)((long)_Left + 20));
+        int result = span.SequenceCompareTo(new ReadOnlySpan<byte>((void*)*(int*)((long)_Right + 4), *(int*)((long)_Right + 20)));
+        return result;
+    }
+    /// <summary>
+    /// Moves the text to a block of exactly _Newcap chars plus the ending 0 when _Newcap is over
+    /// the capacity, or under it and _Trim is set. A capacity of 0 holds no block.
+    /// </summary>
+    internal static unsafe bool cof(std.ia* d, uint _Newcap, bool _Trim)
+    {
+        uint num = (uint)(*(int*)((long)d + 24));
+        if (_Newcap > num || (_Newcap < num && _Trim))
+        {
+            sbyte* block = AllocateBytes((_Newcap == 0u) ? 0u : (_Newcap + 1u), null);
+            uint num2 = Math.Min((uint)(*(int*)((long)d + 20)), _Newcap);
+            Buffer.MemoryCopy((void*)*(int*)((long)d + 4), block, _Newcap, num2);
+            free((void*)*(int*)((long)d + 4));
+            *(int*)((long)d + 4) = (int)block;
+            *(int*)((long)d + 20) = (int)num2;
+            *(int*)((long)d + 24) = (int)_Newcap;
+        }
+        bool result = _Newcap > 0u;
+        return result;
+    }
+    internal static unsafe void coe(std.ia* d, uint _Newsize)
+    {
+        *(int*)((long)d + 20) = (int)_Newsize;
+        if (*(int*)((long)d + 4) != 0)
+        {
+            *(sbyte*)(*(int*)((long)d + 4) + _Newsize) = 0;
+        }
+    }
+    /// <summary>
+    /// Inserts up to _Count chars of _Right from _Roff into d before _Off.
+    /// </summary>
+    internal static unsafe std.ia* dac(std.ia* d, uint _Off, std.ia* _Right, uint _Roff, uint _Count)
+    {
+        uint num = (uint)(*(int*)((long)d + 20));
+        uint num2 = (uint)(*(int*)((long)_Right + 20));
+        if (_Off > num || _Roff > num2)
+        {
+            throw new ArgumentOutOfRangeException(_Off > num ? "_Off" : "_Roff");
+        }
+        uint num3 = Math.Min(num2 - _Roff, _Count);
+        if (num3 != 0u)
+        {
+            byte[] array = new ReadOnlySpan<byte>((void*)(*(int*)((long)_Right + 4) + _Roff), (int)num3).ToArray();
+            if (num + num3 > (uint)(*(int*)((long)d + 24)))
+            {
+                cof(d, num + num3, false);
+            }
+            byte* ptr = (byte*)*(int*)((long)d + 4);
+            Buffer.MemoryCopy(ptr + _Off, ptr + _Off + num3, num - _Off, num - _Off);
+            array.CopyTo(new Span<byte>(ptr + _Off, (int)num3));
+            coe(d, num + num3);
+        }
+        std.ia* result = d;
+        return result;
+    }
+    internal static unsafe void dbk(std.ov* d, std.io* _Ptr, std.io* e)
+    {
+        uint num = (uint)(*(int*)((long)e + 20));
+        char* block = AllocateChars(num + 1u, null);
+        Buffer.MemoryCopy((void*)*(int*)((long)e + 4), block, num * 2u, num * 2u);
+        block[num] = '\0';
+        *(int*)_Ptr = 0;
+        *(int*)((long)_Ptr + 4) = (int)block;
+        *(int*)((long)_Ptr + 20) = (int)num;
+        *(int*)((long)_Ptr + 24) = (int)num;
+    }
+    internal static unsafe void dbm(std.ov* d, std.io* _Ptr, std.io* e)
+    {
+        *_Ptr = *e;
+        *(int*)((long)e + 4) = 0;
+        *(int*)((long)e + 20) = 0;
+        *(int*)((long)e + 24) = 0;
+    }
+    internal static unsafe std.io* dbj(std.io* e)
+    {
+        std.io* result = e;
+        return result;
+    }
+    internal static unsafe std.io* dbl(std.io* e)
+    {
+        std.io* result = e;
+        return result;
+    }
+    internal static unsafe int* dbn(int* e)
+    {
+        int* result = e;
+        return result;
+    }
+    internal static unsafe int* dbp(int* e)
+    {
+        int* result = e;
+        return result;
+    }
+    internal static unsafe sbyte** dce(sbyte** e)
+    {
+        sbyte** result = e;
+        return result;
+    }
+    internal static unsafe char** dci(char** e)
+    {
+        char** result = e;
+        return result;
+    }
+    internal static unsafe std._Container_proxy* dco(std._Container_proxy* e)
+    {
+        std._Container_proxy* result = e;
+        return result;
+    }
+    internal static unsafe void dbo(std.pb* d, int* _Ptr, int* e)
+    {
+        *_Ptr = *e;
+    }
+    internal static unsafe void dbq(std.pb* d, int* _Ptr, int* e)
+    {
+        *_Ptr = *e;
+    }
+    internal static unsafe void dcf(std.of* d, sbyte** _Ptr, sbyte** e)
+    {
+        *_Ptr = *e;
+    }
+    internal static unsafe void dcj(std.om* d, char** _Ptr, char** e)
+    {
+        *_Ptr = *e;
+    }
+    internal static unsafe void dcq(std.ru* d, std._Container_proxy* _Ptr, std._Container_proxy* e)
+    {
+        *_Ptr = *e;
+    }
+    internal static unsafe void dcg(std.of* d, sbyte** _Ptr)
+    {
+        *_Ptr = null;
+    }
+    internal static unsafe void dck(std.om* d, char** _Ptr)
+    {
+        *_Ptr = null;
+    }
+    internal static unsafe void dcr(std.ru* d, std._Container_proxy* _Ptr)
+    {
+        *(int*)_Ptr = 0;
+        *(int*)((long)_Ptr + 4) = 0;
+    }
+    internal static unsafe std._Scalar_ptr_iterator_tag dbs(float* _First, float* _Last)
+    {
+        std._Scalar_ptr_iterator_tag result = default(std._Scalar_ptr_iterator_tag);
+        return result;
+    }
+    internal static unsafe std._Scalar_ptr_iterator_tag dcm(int* _First, int* _Last)
+    {
+        std._Scalar_ptr_iterator_tag result = default(std._Scalar_ptr_iterator_tag);
+        return result;
+    }
+    internal static unsafe std._Nonscalar_ptr_iterator_tag dbv(cv.jx* _First, cv.jx* _Last)
+    {
+        std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
+        return result;
+    }
+    internal static unsafe std._Nonscalar_ptr_iterator_tag dby(cv.Moments* _First, cv.Moments* _Last)
+    {
+        std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
+        return result;
+    }
+    internal static unsafe std._Nonscalar_ptr_iterator_tag dcb(cv.jt* _First, cv.jt* _Last)
+    {
+        std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
+        return result;
+    }
+    internal static unsafe std._Nonscalar_ptr_iterator_tag dcl(std.io* _First, std.io* _Last)
+    {
+        std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
+        return result;
+    }
+    internal static unsafe std._Nonscalar_ptr_iterator_tag dcn(std.ny* _First, std.ny* _Last)
+    {
+        std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
+        return result;
+    }
+    internal static unsafe std._Nonscalar_ptr_iterator_tag dct(cv.rn* _First, cv.rn* _Last)
+    {
+        std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
+        return result;
+    }
+    internal static unsafe float* dbr(float* _First)
+    {
+        float* result = null;
+        return result;
+    }
+    internal static unsafe cv.jx* dbu(cv.jx* _First)
+    {
+        cv.jx* result = null;
+        return result;
+    }
+    internal static unsafe cv.Moments* dbx(cv.Moments* _First)
+    {
+        cv.Moments* result = null;
+        return result;
+    }
+    internal static unsafe cv.jt* dca(cv.jt* _First)
+    {
+        cv.jt* result = null;
+        return result;
+    }
+    internal static unsafe void dbt(float* _First, uint _Count, std.pl* _Al, float* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    {
+        Unsafe.InitBlockUnaligned(_First, 0, _Count * 4u);
+    }
+    internal static unsafe void dbw(cv.jx* _First, uint _Count, std.pr* _Al, cv.jx* __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004)
+    {
+        Unsafe.InitBlockUnaligned(_First, 0, _Count * 16u);
+    }
+    internal static unsafe void dbz(cv.Moments* _First, uint _Count, std.qc* _Al, cv.Moments* __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004)
+    {
+        Unsafe.InitBlockUnaligned(_First, 0, _Count * 192u);
+    }
+    internal static unsafe void dcc(cv.jt* _First, uint _Count, std.qi* _Al, cv.jt* __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004)
+    {
+        for (uint i = 0u; i < _Count; i++)
+        {
+            InitPointFZero(_First + i);
+        }
+    }
+    /// <summary>
+    /// Destroys the strings in [_First, _Last): each gives its block back and is left empty.
+    /// </summary>
+    internal static unsafe void czc(std.io* _First, std.io* _Last, std.ox* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+    {
+        for (std.io* ptr = _First; ptr != _Last; ptr++)
+        {
+            free((void*)*(int*)((long)ptr + 4));
+            *(int*)((long)ptr + 4) = 0;
+            *(int*)((long)ptr + 20) = 0;
+            *(int*)((long)ptr + 24) = 0;
+        }
+    }
+    /// <summary>
+    /// Destroys the contours in [_First, _Last): each gives its block back and is left empty.
+    /// </summary>
+    internal static unsafe void czg(std.ny* _First, std.ny* _Last, std.rj* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+    {
+        for (std.ny* ptr = _First; ptr != _Last; ptr++)
+        {
+            free((void*)*(int*)((long)ptr + 4));
+            *(int*)((long)ptr + 4) = 0;
+            *(int*)((long)ptr + 8) = 0;
+            *(int*)((long)ptr + 12) = 0;
+        }
+    }
+    internal static unsafe void czd(int* _First, int* _Last, std.pd* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+    {
+    }
+    internal static unsafe void cze(cv.jx* _First, cv.jx* _Last, std.pr* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+    {
+    }
+    internal static unsafe void czn(float* _First, float* _Last, std.pl* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+    {
+    }
+    internal static unsafe void czo(cv.rn* _First, cv.rn* _Last, std.ro* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+    {
+    }
+    internal static unsafe void czp(cv.Moments* _First, cv.Moments* _Last, std.qc* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+    {
+    }
+    internal static unsafe void czq(cv.jt* _First, cv.jt* _Last, std.qi* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+    {
     }
 }
