@@ -36,6 +36,32 @@ public unsafe class ErrorPathTests
         Assert.Equal((int)ATL.jj.REInstructionType.RE_NOP, JobTests.Type(&jj, (uint)body));
     }
 
+    [Theory]
+    [InlineData("{})", true)]
+    [InlineData("{}a)", false)]
+    public void AGroupIsEmptyOnlyWhileEveryElementIs(string pattern, bool expected)
+    {
+        ATL.jj jj = default;
+        bool empty;
+        Assert.Equal(0, JobTests.Parse("ParseGroup", pattern, &jj, &empty, out _));
+        Assert.Equal(expected, empty);
+    }
+
+    [Fact]
+    public void ClassItemsTakeEscapesAndATrailingDashIsPlain()
+    {
+        ATL.jj jj = default;
+        bool empty;
+        Assert.Equal(0, JobTests.Parse("ParseCharacterClass", "\\t-za-]", &jj, &empty, out int taken));
+        Assert.Equal(7, taken);
+        Assert.Equal(3, JobTests.Operand(&jj, 0));
+        for (uint i = 1; i <= 3; i++)
+        {
+            Assert.Equal("\tzaa--"[(int)i * 2 - 2], (char)JobTests.Type(&jj, i));
+            Assert.Equal("\tzaa--"[(int)i * 2 - 1], (char)JobTests.Operand(&jj, i));
+        }
+    }
+
     [Fact]
     public void OverflowLeavesTheResultAsItWas()
     {

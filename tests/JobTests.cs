@@ -173,6 +173,11 @@ public unsafe class JobTests
         new Span<byte>(moments, 384).Fill(0xFF);
         Module1.UninitFillMoments(moments, 2u, null);
         Assert.All(new Span<double>(moments, 48).ToArray(), v => Assert.Equal(0.0, v));
+        float* floats = Module1.AllocateFloats(12u, null);
+        new Span<float>(floats, 12).Fill(1f);
+        Module1.UninitFillFloats(floats, 4u, null);
+        Module1.UninitFillRectF((cv.jx*)(floats + 4), 2u, null);
+        Assert.Equal(new float[12], new Span<float>(floats, 12).ToArray());
         cv.jt* points = Module1.AllocatePointF(2u, null);
         Module1.InitPointF(points + 1, 1f, 2f);
         Module1.UninitFillPointF(points, 2u, null);
