@@ -1,7 +1,7 @@
 using System;
 using Xunit;
 
-/// <summary>The error paths that the jobs rest on, through the first commit's methods.</summary>
+/// <summary>The error paths that the Module1 helpers rest on.</summary>
 public unsafe class ErrorPathTests
 {
     [Theory]
@@ -18,7 +18,7 @@ public unsafe class ErrorPathTests
     {
         ATL.jj jj = default;
         bool empty;
-        Assert.Equal(-1, JobTests.Parse(parser, pattern, &jj, &empty, out _));
+        Assert.Equal(-1, Module1Tests.Parse(parser, pattern, &jj, &empty, out _));
         Assert.Equal(error, (int)Module1.ckl(&jj));
     }
 
@@ -29,11 +29,11 @@ public unsafe class ErrorPathTests
     {
         ATL.jj jj = default;
         bool empty;
-        Assert.Equal(0, JobTests.Parse(pattern == ")" ? "ParseGroup" : "ParseBoundedRepeat", pattern, &jj, &empty, out int taken));
+        Assert.Equal(0, Module1Tests.Parse(pattern == ")" ? "ParseGroup" : "ParseBoundedRepeat", pattern, &jj, &empty, out int taken));
         Assert.Equal(1, taken);
         Assert.True(empty);
-        Assert.Equal(body, JobTests.Operand(&jj, call));
-        Assert.Equal((int)ATL.jj.REInstructionType.RE_NOP, JobTests.Type(&jj, (uint)body));
+        Assert.Equal(body, Module1Tests.Operand(&jj, call));
+        Assert.Equal((int)ATL.jj.REInstructionType.RE_NOP, Module1Tests.Type(&jj, (uint)body));
     }
 
     [Theory]
@@ -43,7 +43,7 @@ public unsafe class ErrorPathTests
     {
         ATL.jj jj = default;
         bool empty;
-        Assert.Equal(0, JobTests.Parse("ParseGroup", pattern, &jj, &empty, out _));
+        Assert.Equal(0, Module1Tests.Parse("ParseGroup", pattern, &jj, &empty, out _));
         Assert.Equal(expected, empty);
     }
 
@@ -52,13 +52,13 @@ public unsafe class ErrorPathTests
     {
         ATL.jj jj = default;
         bool empty;
-        Assert.Equal(0, JobTests.Parse("ParseCharacterClass", "\\t-za-]", &jj, &empty, out int taken));
+        Assert.Equal(0, Module1Tests.Parse("ParseCharacterClass", "\\t-za-]", &jj, &empty, out int taken));
         Assert.Equal(7, taken);
-        Assert.Equal(3, JobTests.Operand(&jj, 0));
+        Assert.Equal(3, Module1Tests.Operand(&jj, 0));
         for (uint i = 1; i <= 3; i++)
         {
-            Assert.Equal("\tzaa--"[(int)i * 2 - 2], (char)JobTests.Type(&jj, i));
-            Assert.Equal("\tzaa--"[(int)i * 2 - 1], (char)JobTests.Operand(&jj, i));
+            Assert.Equal("\tzaa--"[(int)i * 2 - 2], (char)Module1Tests.Type(&jj, i));
+            Assert.Equal("\tzaa--"[(int)i * 2 - 1], (char)Module1Tests.Operand(&jj, i));
         }
     }
 
@@ -85,18 +85,18 @@ public unsafe class ErrorPathTests
     public void AnOffsetPastTheEndThrows()
     {
         std.ia s, t;
-        JobTests.MakeIa(&s, "abc");
-        JobTests.MakeIa(&t, "xyz");
+        Module1Tests.MakeIa(&s, "abc");
+        Module1Tests.MakeIa(&t, "xyz");
         std.ia* d = &s, right = &t;
         Assert.Throws<ArgumentOutOfRangeException>(() => Module1.AssignRangeIa(d, 4u, right));
-        Assert.Equal("abc", JobTests.IaText(&s));
+        Assert.Equal("abc", Module1Tests.IaText(&s));
     }
 
     [Fact]
     public void ReservingZeroGivesTheBlockBack()
     {
         std.ia s;
-        JobTests.MakeIa(&s, "abcde");
+        Module1Tests.MakeIa(&s, "abcde");
         int block = *(int*)((long)&s + 4);
         Module1.coe(&s, 0u);
         Module1.ReserveIa(&s, 0u);

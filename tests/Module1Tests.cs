@@ -5,8 +5,8 @@ using Xunit;
 // The reuse checks below look at which block the heap hands out next, so tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>One test for each job of JOBS.md, through the first commit's methods.</summary>
-public unsafe class JobTests
+/// <summary>Tests of each group of Module1 helpers.</summary>
+public unsafe class Module1Tests
 {
     internal static int Type(ATL.jj* d, uint i) => *(int*)Module1.ckp(d, i);
 
@@ -46,7 +46,7 @@ public unsafe class JobTests
     }
 
     [Fact]
-    public void Job01_CompilesGroupRepeatClassAndBang()
+    public void CompilesGroupRepeatClassAndBang()
     {
         ATL.jj jj = default;
         ATL.jj* d = &jj;
@@ -79,7 +79,7 @@ public unsafe class JobTests
     }
 
     [Fact]
-    public void Job02_ResetsAndFreesTheInstructionStore()
+    public void ResetsAndFreesTheInstructionStore()
     {
         ATL.jj jj = default;
         ATL.jj* d = &jj;
@@ -101,7 +101,7 @@ public unsafe class JobTests
     }
 
     [Fact]
-    public void Job03_ReleasesHeldBuffers()
+    public void ReleasesHeldBuffers()
     {
         ATL.tj tj = default;
         int* ints = Module1.AllocateInts(4u, null);
@@ -125,7 +125,7 @@ public unsafe class JobTests
     }
 
     [Fact]
-    public void Job04_AllocatesWithEachTypesLimit()
+    public void AllocatesWithEachTypesLimit()
     {
         cv.Moments* moments = Module1.AllocateMoments(3u, null);
         Assert.InRange((long)moments, 1L, 0x7FFFFFFFL);
@@ -138,7 +138,7 @@ public unsafe class JobTests
     }
 
     [Fact]
-    public void Job05_ConstructsFillsAndDestroysElements()
+    public void ConstructsFillsAndDestroysElements()
     {
         int a = 7, b = 0;
         Module1.InsertCopyInt(null, &b, Module1.IdentityInt(&a));
@@ -193,7 +193,7 @@ public unsafe class JobTests
     }
 
     [Fact]
-    public void Job06_AddsWithOverflowCheckAndAligns()
+    public void AddsWithOverflowCheckAndAligns()
     {
         uint sum = 9;
         Assert.Equal(0, Module1.TryAddUInt32(&sum, 40u, 2u));
@@ -209,7 +209,7 @@ public unsafe class JobTests
     }
 
     [Fact]
-    public void Job07_RegistersTraceCategories()
+    public void RegistersTraceCategories()
     {
         for (int n = 0; n <= 22; n++)
         {
@@ -224,7 +224,7 @@ public unsafe class JobTests
     }
 
     [Fact]
-    public void Job08_MakesCopiesAndMeasuresGeometry()
+    public void MakesCopiesAndMeasuresGeometry()
     {
         double* v = stackalloc double[4] { 9, 9, 9, 9 };
         Module1.InitVector4Scalar((cv.jv*)v, 2.5);
@@ -252,7 +252,7 @@ public unsafe class JobTests
     }
 
     [Fact]
-    public void Job09_SharesAndReleasesAHandle()
+    public void SharesAndReleasesAHandle()
     {
         int* owner = Module1.AllocateInts(2u, null);
         sbyte* obj = Module1.AllocateBytes(32u, null);
@@ -272,7 +272,7 @@ public unsafe class JobTests
     }
 
     [Fact]
-    public void Job10_CountsAndComparesIterators()
+    public void CountsAndComparesIterators()
     {
         int* left = stackalloc int[3] { 100, 0, 1016 };
         int* right = stackalloc int[3] { 100, 0, 1000 };
@@ -286,7 +286,7 @@ public unsafe class JobTests
     }
 
     [Fact]
-    public void Job11_ComparesInsertsAndReservesStrings()
+    public void ComparesInsertsAndReservesStrings()
     {
         std.ia s, t;
         MakeIa(&s, "held");
@@ -304,7 +304,7 @@ public unsafe class JobTests
     }
 
     [Fact]
-    public void Job12_MeasuresAContour()
+    public void MeasuresAContour()
     {
         int* contour = stackalloc int[4] { 0, 4096, 4096 + 24, 4096 + 64 };
         Assert.Equal(3u, Module1.GetNySize((std.ny*)contour));
@@ -321,7 +321,7 @@ public unsafe class JobTests
     }
 
     [Fact]
-    public void Job13_GivesTheIteratorsContainer()
+    public void GivesTheIteratorsContainer()
     {
         var iterator = new ListIterator();
         Assert.Same(iterator.Owner, Module1.GetIteratorContainer(iterator));
