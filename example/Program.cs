@@ -1,5 +1,5 @@
-// The library's example: one block per job of JOBS.md, each printing its input and result.
-// The first argument is the pattern of job 1, the text after an opening '(' with its closing ')'.
+// Calls each group of Module1 helpers once, printing its input and result.
+// The first argument is the pattern to compile: the text after an opening '(', with its closing ')'.
 using System;
 
 unsafe
@@ -11,7 +11,7 @@ unsafe
     fixed (char* p = pattern)
     {
         char* pp = p;
-        Console.WriteLine($"1  ParseGroup(\"{pattern}\") = {Module1.ParseGroup(d, &pp, &empty)}, took {pp - p} chars");
+        Console.WriteLine($"ParseGroup(\"{pattern}\") = {Module1.ParseGroup(d, &pp, &empty)}, took {pp - p} chars");
     }
     ATL.tk* store = (ATL.tk*)((long)d + 4);
     for (uint i = 0, items = 0; i < Module1.GetTkSize(store); i++)
@@ -20,55 +20,55 @@ unsafe
         var name = (ATL.jj.REInstructionType)type;
         if (items > 0)
         {
-            Console.WriteLine($"   {i,3} item '{(char)type}'-'{(char)operand}'");
+            Console.WriteLine($"{i,3} item '{(char)type}'-'{(char)operand}'");
             items--;
         }
         else
         {
-            Console.WriteLine($"   {i,3} {name} {(name == ATL.jj.REInstructionType.RE_SYMBOL ? (char.IsControl((char)operand) ? $"0x{operand:X2}" : $"'{(char)operand}'") : operand)}");
+            Console.WriteLine($"{i,3} {name} {(name == ATL.jj.REInstructionType.RE_SYMBOL ? (char.IsControl((char)operand) ? $"0x{operand:X2}" : $"'{(char)operand}'") : operand)}");
             items = name == ATL.jj.REInstructionType.RE_RANGE || name == ATL.jj.REInstructionType.RE_NOTRANGE ? (uint)operand : 0;
         }
     }
     if (Module1.ckl(d) != ATL.REParseError.REPARSE_ERROR_OK)
     {
-        Console.WriteLine($"   error {Module1.ckl(d)}");
+        Console.WriteLine($"error {Module1.ckl(d)}");
     }
 
     uint size = Module1.GetTkSize(store);
     Module1.ResetTkCapacity(store);
-    Console.WriteLine($"2  ResetTkCapacity: store of {size} -> {Module1.GetTkSize(store)}, block {*(int*)store}");
+    Console.WriteLine($"ResetTkCapacity: store of {size} -> {Module1.GetTkSize(store)}, block {*(int*)store}");
 
     ATL.mk mk = default;
     *(int*)&mk = (int)Module1.AllocateBytes(16u, null);
     Module1.ReleaseMkContents(&mk);
-    Console.WriteLine($"3  ReleaseMkContents: block -> {*(int*)&mk}");
+    Console.WriteLine($"ReleaseMkContents: block -> {*(int*)&mk}");
 
     string tooMany;
     try { Module1.AllocateMoments(22369622u, null); tooMany = "a block"; }
     catch (OutOfMemoryException) { tooMany = "OutOfMemoryException"; }
-    Console.WriteLine($"4  AllocateMoments(3) = 0x{(long)Module1.AllocateMoments(3u, null):X}, AllocateInts(0) = {(long)Module1.AllocateInts(0u, null)}, AllocateMoments(22369622): {tooMany}");
+    Console.WriteLine($"AllocateMoments(3) = 0x{(long)Module1.AllocateMoments(3u, null):X}, AllocateInts(0) = {(long)Module1.AllocateInts(0u, null)}, AllocateMoments(22369622): {tooMany}");
 
     float* floats = Module1.AllocateFloats(3u, null);
     floats[1] = 5f;
     Module1.UninitFillFloats(floats, 3u, null);
     int source = 42, target = 0;
     Module1.InsertCopyInt(null, &target, &source);
-    Console.WriteLine($"5  InsertCopyInt(42) -> {target}; UninitFillFloats(3) -> {floats[0]} {floats[1]} {floats[2]}");
+    Console.WriteLine($"InsertCopyInt(42) -> {target}; UninitFillFloats(3) -> {floats[0]} {floats[1]} {floats[2]}");
 
     uint sum = 7;
     int hr = Module1.TryAddUInt32(&sum, 0xFFFFFFF0u, 0x20u);
-    Console.WriteLine($"6  TryAddUInt32(0xFFFFFFF0, 0x20) = 0x{hr:X8}, result {sum}; AlignUp(13, 8) = {Module1.AlignUp(13, 8u)}");
+    Console.WriteLine($"TryAddUInt32(0xFFFFFFF0, 0x20) = 0x{hr:X8}, result {sum}; AlignUp(13, 8) = {Module1.AlignUp(13, 8u)}");
 
     fixed (char* category = "example")
     {
         Module1.SetCategoryBit19(null, category);
     }
-    Console.WriteLine($"7  SetCategoryBit19(\"example\") -> mask {Module1.TraceCategories["example"]}");
+    Console.WriteLine($"SetCategoryBit19(\"example\") -> mask {Module1.TraceCategories["example"]}");
 
     int* rect = stackalloc int[4] { 10, 20, 30, 40 };
     int* corner = stackalloc int[2];
     Module1.GetRectBottomRight((cv.jx*)rect, (cv.kh*)corner);
-    Console.WriteLine($"8  GetRectBottomRight(10, 20, 30, 40) = ({corner[0]}, {corner[1]})");
+    Console.WriteLine($"GetRectBottomRight(10, 20, 30, 40) = ({corner[0]}, {corner[1]})");
 
     int* owner = Module1.AllocateInts(2u, null);
     owner[0] = 1;
@@ -78,11 +78,11 @@ unsafe
     Module1.CopyHandleWithRef((cv.jz*)copy, (cv.jz*)handle);
     int shared = owner[0];
     Module1.ReleaseHandle((cv.jz*)copy);
-    Console.WriteLine($"9  CopyHandleWithRef: count {shared}; ReleaseHandle: count {owner[0]}");
+    Console.WriteLine($"CopyHandleWithRef: count {shared}; ReleaseHandle: count {owner[0]}");
 
     int* left = stackalloc int[3] { 1, 0, 1016 };
     int* right = stackalloc int[3] { 1, 0, 1000 };
-    Console.WriteLine($"10 CountStepsOd(1016, 1000) = {Module1.CountStepsOd((std.od*)left, (std.od*)right)}, IsNotEqualOi = {Module1.IsNotEqualOi((std.oi*)left, (std.oi*)right)}");
+    Console.WriteLine($"CountStepsOd(1016, 1000) = {Module1.CountStepsOd((std.od*)left, (std.od*)right)}, IsNotEqualOi = {Module1.IsNotEqualOi((std.oi*)left, (std.oi*)right)}");
 
     std.ia text = default, tail = default;
     sbyte* world = Module1.AllocateBytes(6u, null);
@@ -90,13 +90,13 @@ unsafe
     *(int*)((long)&tail + 4) = (int)world;
     *(int*)((long)&tail + 20) = 6;
     Module1.AssignRangeIa(&text, 0u, &tail);
-    Console.WriteLine($"11 AssignRangeIa(\"\", 0, \" world\") = \"{new string((sbyte*)*(int*)((long)&text + 4))}\", capacity {Module1.GetIaSize(&text)}");
+    Console.WriteLine($"AssignRangeIa(\"\", 0, \" world\") = \"{new string((sbyte*)*(int*)((long)&text + 4))}\", capacity {Module1.GetIaSize(&text)}");
 
     int* contour = stackalloc int[4] { 0, 4096, 4096 + 24, 4096 + 24 };
-    Console.WriteLine($"12 GetNySize(24 bytes of points) = {Module1.GetNySize((std.ny*)contour)}, IsNyEmpty = {Module1.IsNyEmpty((std.ny*)contour)}");
+    Console.WriteLine($"GetNySize(24 bytes of points) = {Module1.GetNySize((std.ny*)contour)}, IsNyEmpty = {Module1.IsNyEmpty((std.ny*)contour)}");
 
     var iterator = new ListIterator();
-    Console.WriteLine($"13 GetIteratorContainer = {Module1.GetIteratorContainer(iterator)}");
+    Console.WriteLine($"GetIteratorContainer = {Module1.GetIteratorContainer(iterator)}");
 }
 
 /// <summary>An iterator as the caller hands it in: it belongs to the list named here.</summary>
