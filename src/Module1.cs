@@ -1278,7 +1278,6 @@ internal partial class Module1
         return result;
     }
 
-    // The members below were missing from the decompiled class; each is written from its callers.
     internal static readonly Dictionary<string, uint> TraceCategories = new Dictionary<string, uint>();
 
     internal static unsafe ATL.jj.INSTRUCTION* ckp(ATL.jj* d, uint nIndex)
