@@ -64,7 +64,7 @@ internal partial class Module1
                                 // A negative result with a nonzero ckl returns -1 at once. With a
                                 // zero ckl, the body is accepted as empty only when ctz finds the
                                 // closing brace.
-                                if ((int)ckl(d) != 0)
+                                if (ckl(d) != ATL.REParseError.REPARSE_ERROR_OK)
                                 {
                                     result = -1;
                                     return result;
@@ -134,7 +134,7 @@ internal partial class Module1
             {
                 // A negative ckq with a zero ckl is taken as an empty group. It is accepted only
                 // when ctz finds ')', and a NOP becomes the call target.
-                if ((int)ckl(d) != 0)
+                if (ckl(d) != ATL.REParseError.REPARSE_ERROR_OK)
                 {
                     result = -1;
                     return result;
